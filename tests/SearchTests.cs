@@ -21,19 +21,18 @@ namespace elmerio.Tests
                 conn.ConnectionString = setting.ConnectionString;
                 conn.Open();
                 Run(conn, File.ReadAllText("caltadex.sql"));
-                Run(conn, "insert into caltadex_media values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11)",
-                    1, "新华网", "http://xinhua.example", "评论", "时政", "北京", "", "2019-05-01 10:00:00", "a@example.com", "王编辑", "北京东路", "");
-                Run(conn, "insert into caltadex_media values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11)",
-                    2, "人民日报", "http://people.example", "要闻", "时政", "北京", "", "2020-03-02 09:00:00", "b@example.com", "O'Neil", "", "");
-                Run(conn, "insert into caltadex_media values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11)",
-                    3, "新华日报", "http://xhby.example", "文化", "文化", "南京", "", "2019-11-20 08:00:00", "c@example.com", "李编辑", "", "");
-                Run(conn, "insert into caltadex_material values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
-                    1, "春季素材", "内容一", "宣传", "活动", "春", "花", "2021-04-01 10:00:00");
-                Run(conn, "insert into caltadex_myarticle values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
-                    1, "春季稿件", "内容二", "宣传", "新闻", "春", "花", "2021-04-02 10:00:00");
-                Run(conn, "insert into caltadex_myarticle values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
-                    2, "春季稿件续", "内容三", "宣传", "新闻", "春", "花", "2021-04-03 10:00:00");
+                Insert(conn, "caltadex_media", 1, "新华网", "http://xinhua.example", "评论", "时政", "北京", "", "2019-05-01 10:00:00", "a@example.com", "王编辑", "北京东路", "");
+                Insert(conn, "caltadex_media", 2, "人民日报", "http://people.example", "要闻", "时政", "北京", "", "2020-03-02 09:00:00", "b@example.com", "O'Neil", "", "");
+                Insert(conn, "caltadex_media", 3, "新华日报", "http://xhby.example", "文化", "文化", "南京", "", "2019-11-20 08:00:00", "c@example.com", "李编辑", "", "");
+                Insert(conn, "caltadex_material", 1, "春季素材", "内容一", "宣传", "活动", "春", "花", "2021-04-01 10:00:00");
+                Insert(conn, "caltadex_myarticle", 1, "春季稿件", "内容二", "宣传", "新闻", "春", "花", "2021-04-02 10:00:00");
+                Insert(conn, "caltadex_myarticle", 2, "春季稿件续", "内容三", "宣传", "新闻", "春", "花", "2021-04-03 10:00:00");
             }
+        }
+
+        static void Insert(DbConnection conn, string table, params object[] values)
+        {
+            Run(conn, "insert into " + table + " values (" + string.Join(",", values.Select((v, i) => "@p" + i)) + ")", values);
         }
 
         static void Run(DbConnection conn, string sql, params object[] values)
