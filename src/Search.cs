@@ -213,11 +213,7 @@ namespace elmerio
             dgv1.Columns.Clear();
             dgv1.Visible = true;
             AccessDbClass myDB = new AccessDbClass();
-            DataTable myTable = new DataTable();
-            myTable.Clear();
-            // The empty table made above is replaced here, so its Clear call has no effect on the
-            // result.
-            myTable = myDB.SelectToDataTable(sqlsearch);
+            DataTable myTable = myDB.SelectToDataTable(sqlsearch);
 
             dgv1.DataSource = myTable;
 
@@ -282,9 +278,7 @@ namespace elmerio
             dgv1.Columns.Clear();
             dgv1.Visible = true;
             AccessDbClass myDB = new AccessDbClass();
-            DataTable myTable = new DataTable();
-            myTable.Clear();
-            myTable = myDB.SelectToDataTable(sqlsearch);
+            DataTable myTable = myDB.SelectToDataTable(sqlsearch);
             dgv1.DataSource = myTable;
 
             // Requires the material table to return at least eight columns in this order.
@@ -331,9 +325,7 @@ namespace elmerio
             dgv1.Columns.Clear();
             dgv1.Visible = true;
             AccessDbClass myDB = new AccessDbClass();
-            DataTable myTable = new DataTable();
-            myTable.Clear();
-            myTable = myDB.SelectToDataTable(sqlsearch);
+            DataTable myTable = myDB.SelectToDataTable(sqlsearch);
             dgv1.DataSource = myTable;
 
             // Requires the article table to return at least eight columns in this order.
